@@ -1,0 +1,19 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class DeadLevelE : MonoBehaviour {
+
+	public string LoadLevel = "";
+	public virtual void Start () {
+		StartCoroutine(Load());
+	}
+	public virtual IEnumerator Load (){
+		yield return (new WaitForSeconds(2));
+		AsyncOperation async = Application.LoadLevelAsync(LoadLevel);
+		// The fade values are written only after the async load completes.
+		yield return async;
+		FadeInOut.fadeDir = 1;
+		FadeInOut.fadeSpeed = 0.5f;
+	}
+}
