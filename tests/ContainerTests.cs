@@ -22,7 +22,7 @@ public class ContainerTests : SceneTest
 	}
 
 	static bool ControlsOn(LHcontainer c) =>
-		new[] { c.NGUIPause, c.NGUIRun, c.NGUIForvard, c.NGUITouch, c.CameraNGUI }.Select(o => o.GetComponent<Collider>().enabled).Distinct().Single()
+		new[] { c.NGUIPause, c.NGUIRun, c.NGUIForvard, c.NGUITouch, c.CameraNGUI }.All(o => o.GetComponent<Collider>().enabled)
 		&& c.PlayerCamera.enabled;
 
 	static GameObject Lock<T>(string requiredTool) where T : MonoBehaviour, new()
