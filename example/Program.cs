@@ -1,5 +1,6 @@
-// Plays the host's part: builds one small scene as a level would hold it, taps the container and
-// runs the stand-in engine's clock; its lines show what the scripts did.
+// Plays the host's part: builds one small scene as a level would hold it, taps the container, runs
+// the stand-in engine's clock and builds the next level's fade once the level loads; its lines show
+// what the scripts did.
 using System;
 using UnityEngine;
 
@@ -13,9 +14,6 @@ GameObject Control(string name)
 	control.AddComponent<Collider>();
 	return control;
 }
-
-var fade = new GameObject("Fade").AddComponent<FadeInOut>();
-fade.fadeOutTexture = new Texture2D(1, 1);
 
 var door = new GameObject("Door").AddComponent<DoorOpenToo>();
 door.DoorAnimationRoot = new GameObject("DoorAnimationRoot");
@@ -47,9 +45,16 @@ container.activateFunctions = new[]
 	new ActivateFunctions { reciever = container.transform, functionName = "AnimateContainer" },
 };
 
-new GameObject("Loader").AddComponent<LoadLevel>().pb = "Level2";
-
 EngineClock.Run(1);
 container.Activate();
 EngineClock.Run(13);
+
+// The player reaches the exit: a LoadLevel naming the next level. Its load ends this scene.
+new GameObject("Loader").AddComponent<LoadLevel>().pb = "Level2";
+EngineClock.Run(2.1f);
+
+// The next level's scene holds a fade of its own, which goes on as the loader set it.
+var fade = new GameObject("Fade").AddComponent<FadeInOut>();
+fade.fadeOutTexture = new Texture2D(1, 1);
+EngineClock.Run(2.1f);
 Console.WriteLine(FormattableString.Invariant($"fade alpha {fade.alpha}, loaded level {Application.loadedLevelName}"));

@@ -11,9 +11,9 @@ public class DeadLevelE : MonoBehaviour {
 	public virtual IEnumerator Load (){
 		yield return (new WaitForSeconds(2));
 		AsyncOperation async = Application.LoadLevelAsync(LoadLevel);
-		// The fade values are written only after the async load completes.
-		yield return async;
+		// The fade is set while the load runs: this object goes with the old scene.
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.5f;
+		yield return async;
 	}
 }

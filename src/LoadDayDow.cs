@@ -9,11 +9,11 @@ public class LoadDayDow : MonoBehaviour {
 		StartCoroutine(Load());
 	}
 	public virtual IEnumerator Load (){
-		// This waits 4 s before loading, and the fade is set only after the load finishes.
+		// This waits 4 s before loading, and the fade is set while the load runs.
 		yield return (new WaitForSeconds(4));
 		AsyncOperation async = Application.LoadLevelAsync(LoadLevel);
-		yield return async;
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.5f;
+		yield return async;
 	}
 }

@@ -11,8 +11,8 @@ public class LoadDeltaTime : MonoBehaviour {
 	public virtual IEnumerator Load (){
 		// Loading starts as soon as Start runs, with no delay beforehand.
 		AsyncOperation async = Application.LoadLevelAsync(LoadLevel);
-		yield return async;
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.5f;
+		yield return async;
 	}
 }

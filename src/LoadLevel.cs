@@ -12,8 +12,8 @@ public class LoadLevel : MonoBehaviour {
 		yield return (new WaitForSeconds(2));
 		// The scene named by pb is loaded after a 2 s wait.
 		AsyncOperation async = Application.LoadLevelAsync(pb);
-		yield return async;
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.5f;
+		yield return async;
 	}
 }

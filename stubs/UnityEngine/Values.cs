@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine's value types and static services that the game's scripts call:
-// there are no scenes to load, so a level load records the level's name and unloads nothing, and
-// PlayerPrefs keeps its values in memory.
+// there are no scenes to load, so a level load records the level's name and ends the running scene,
+// and PlayerPrefs keeps its values in memory.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -98,8 +99,14 @@ namespace UnityEngine
 	{
 		public static string loadedLevelName { get; internal set; } = "";
 
+		// A load ends the running scene: its objects are gone, with their coroutines, and the
+		// level's scene starts empty.
 		public static void LoadLevel(string name)
 		{
+			foreach (var gameObject in GameObject.scene)
+				foreach (var obj in gameObject.components.Prepend<Object>(gameObject))
+					obj.destroyed = true;
+			GameObject.scene.Clear();
 			loadedLevelName = name;
 			EngineClock.Say("level " + name + " loaded");
 		}
