@@ -21,15 +21,16 @@ namespace UnityEngine
 		{
 			if (!obj)
 				return;
-			obj.destroyed = true;
 			if (obj is GameObject gameObject)
 			{
-				foreach (var component in gameObject.components)
-					component.destroyed = true;
+				gameObject.End();
 				EngineClock.Say(gameObject.name + " destroyed");
 			}
 			else if (obj is Component component)
+			{
+				obj.destroyed = true;
 				component.gameObject.components.Remove(component);
+			}
 		}
 
 		// Copies the original's object with all its components, placed at position. Given a
@@ -103,6 +104,14 @@ namespace UnityEngine
 				received |= behaviour.Call(methodName);
 			if (!received)
 				EngineClock.Say("SendMessage " + methodName + " has no receiver!");
+		}
+
+		// The object and its components are gone, as after Destroy or the end of its scene.
+		internal void End()
+		{
+			destroyed = true;
+			foreach (var component in components)
+				component.destroyed = true;
 		}
 
 		public static GameObject FindWithTag(string tag) => scene.FirstOrDefault(g => g && g.activeSelf && g.tag == tag);

@@ -3,7 +3,6 @@
 // and PlayerPrefs keeps its values in memory.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -104,8 +103,7 @@ namespace UnityEngine
 		public static void LoadLevel(string name)
 		{
 			foreach (var gameObject in GameObject.scene)
-				foreach (var obj in gameObject.components.Prepend<Object>(gameObject))
-					obj.destroyed = true;
+				gameObject.End();
 			GameObject.scene.Clear();
 			loadedLevelName = name;
 			EngineClock.Say("level " + name + " loaded");
