@@ -58,15 +58,15 @@ public class LHcontainer : MonoBehaviour
         // The required tool comes from the first lock type found, checked in the order LHlock,
         // LHsafeLock, LHbombLock, LHpanelLock. If lockobj has none of these, requiredTool stays
         // empty and no tool is needed.
-        if ((bool)(UnityEngine.Object)lockobj)
-            if (lockobj.GetComponent(typeof(LHlock)))
-                requiredTool = ((LHlock)lockobj.GetComponent(typeof(LHlock))).requiredTool;
-            else if (lockobj.GetComponent(typeof(LHsafeLock)))
-                requiredTool = ((LHsafeLock)lockobj.GetComponent(typeof(LHsafeLock))).requiredTool;
-            else if (lockobj.GetComponent(typeof(LHbombLock)))
-                requiredTool = ((LHbombLock)lockobj.GetComponent(typeof(LHbombLock))).requiredTool;
-            else if (lockobj.GetComponent(typeof(LHpanelLock)))
-                requiredTool = ((LHpanelLock)lockobj.GetComponent(typeof(LHpanelLock))).requiredTool;
+        if (lockobj)
+            if (lockobj.GetComponent<LHlock>())
+                requiredTool = lockobj.GetComponent<LHlock>().requiredTool;
+            else if (lockobj.GetComponent<LHsafeLock>())
+                requiredTool = lockobj.GetComponent<LHsafeLock>().requiredTool;
+            else if (lockobj.GetComponent<LHbombLock>())
+                requiredTool = lockobj.GetComponent<LHbombLock>().requiredTool;
+            else if (lockobj.GetComponent<LHpanelLock>())
+                requiredTool = lockobj.GetComponent<LHpanelLock>().requiredTool;
     }
 
     public void ManualActivate()
@@ -76,7 +76,6 @@ public class LHcontainer : MonoBehaviour
 
     public void Activate()
     {
-        bool flag = true;
         // The camera and the NGUI colliders are turned off before any branch runs. Only the branch
         // without a lockobj turns them back on here. The other path for turning them on is
         // AnimateContainer.
@@ -86,9 +85,9 @@ public class LHcontainer : MonoBehaviour
         NGUIForvard.GetComponent<Collider>().enabled = false;
         NGUITouch.GetComponent<Collider>().enabled = false;
         CameraNGUI.GetComponent<Collider>().enabled = false;
-        if (locked == flag)
+        if (locked)
         {
-            if ((bool)(UnityEngine.Object)lockobj)
+            if (lockobj)
             {
                 activatorDetected = false;
                 // While a puzzle is open the activator is inactive, so a repeated Activate call
@@ -99,32 +98,32 @@ public class LHcontainer : MonoBehaviour
                         // A fresh copy of lockobj is spawned at the activator's position on every
                         // successful use. The copy is given this container and the activator
                         // before the activator is hidden.
-                        Transform transform = (Transform)UnityEngine.Object.Instantiate(lockobj, activator.transform.position, Quaternion.identity);
-                        if (transform.GetComponent(typeof(LHlock)))
+                        Transform lockCopy = (Transform)Instantiate(lockobj, activator.transform.position, Quaternion.identity);
+                        if (lockCopy.GetComponent<LHlock>())
                         {
-                            ((LHlock)transform.GetComponent(typeof(LHlock))).lockParent = thisTransform;
-                            ((LHlock)transform.GetComponent(typeof(LHlock))).activator = activator;
+                            lockCopy.GetComponent<LHlock>().lockParent = thisTransform;
+                            lockCopy.GetComponent<LHlock>().activator = activator;
                         }
-                        else if (transform.GetComponent(typeof(LHsafeLock)))
+                        else if (lockCopy.GetComponent<LHsafeLock>())
                         {
-                            ((LHsafeLock)transform.GetComponent(typeof(LHsafeLock))).lockParent = thisTransform;
-                            ((LHsafeLock)transform.GetComponent(typeof(LHsafeLock))).activator = activator;
+                            lockCopy.GetComponent<LHsafeLock>().lockParent = thisTransform;
+                            lockCopy.GetComponent<LHsafeLock>().activator = activator;
                         }
-                        else if (transform.GetComponent(typeof(LHbombLock)))
+                        else if (lockCopy.GetComponent<LHbombLock>())
                         {
-                            ((LHbombLock)transform.GetComponent(typeof(LHbombLock))).lockParent = thisTransform;
-                            ((LHbombLock)transform.GetComponent(typeof(LHbombLock))).activator = activator;
+                            lockCopy.GetComponent<LHbombLock>().lockParent = thisTransform;
+                            lockCopy.GetComponent<LHbombLock>().activator = activator;
                         }
-                        else if (transform.GetComponent(typeof(LHpanelLock)))
+                        else if (lockCopy.GetComponent<LHpanelLock>())
                         {
-                            ((LHpanelLock)transform.GetComponent(typeof(LHpanelLock))).lockParent = thisTransform;
-                            ((LHpanelLock)transform.GetComponent(typeof(LHpanelLock))).activator = activator;
+                            lockCopy.GetComponent<LHpanelLock>().lockParent = thisTransform;
+                            lockCopy.GetComponent<LHpanelLock>().activator = activator;
                         }
                         activator.SetActive(false);
                     }
                     else
                     {
-                        print(string.Empty + requiredTool);
+                        print(requiredTool);
                         // Setting this back to true undoes the reset made above, so the container
                         // remains detected after a refused attempt.
                         activatorDetected = true;
@@ -145,30 +144,22 @@ public class LHcontainer : MonoBehaviour
         }
         else
         {
-            int index = 0;
-            var target = activateFunctions;
-            int length = target.Length;
-            while (index < length)
+            foreach (ActivateFunctions function in activateFunctions)
             {
                 // Entries with no receiver or an empty name are skipped. With default options,
                 // SendMessage logs an error if the receiver has no matching method.
-                if ((bool)(UnityEngine.Object)target[index].reciever && !string.IsNullOrEmpty(target[index].functionName))
-                    target[index].reciever.SendMessage(target[index].functionName);
-                ++index;
+                if (function.reciever && !string.IsNullOrEmpty(function.functionName))
+                    function.reciever.SendMessage(function.functionName);
             }
         }
     }
 
     public void FailActivate()
     {
-        int index = 0;
-        var target = failFunctions;
-        int length = target.Length;
-        while (index < length)
+        foreach (FailFunctions function in failFunctions)
         {
-            if ((bool)(UnityEngine.Object)target[index].reciever && !string.IsNullOrEmpty(target[index].functionName))
-                target[index].reciever.SendMessage(target[index].functionName);
-            ++index;
+            if (function.reciever && !string.IsNullOrEmpty(function.functionName))
+                function.reciever.SendMessage(function.functionName);
         }
     }
 
@@ -182,14 +173,14 @@ public class LHcontainer : MonoBehaviour
         CameraNGUI.GetComponent<Collider>().enabled = true;
         // This does not restart an animation that is already playing. The activate sound plays
         // only together with a new animation.
-        if ((bool)(UnityEngine.Object)GetComponent<Animation>() && !GetComponent<Animation>().isPlaying)
+        if (GetComponent<Animation>() && !GetComponent<Animation>().isPlaying)
         {
             // An empty name plays the component's default clip.
             if (activateAnimation != string.Empty)
                 GetComponent<Animation>().Play(activateAnimation);
             else
                 GetComponent<Animation>().Play();
-            if ((bool)(UnityEngine.Object)soundActivate)
+            if (soundActivate)
                 GetComponent<AudioSource>().PlayOneShot(soundActivate);
         }
     }
@@ -203,19 +194,19 @@ public class LHcontainer : MonoBehaviour
         bool result = false;
         if (requiredTool != string.Empty)
         {
-            if ((bool)(UnityEngine.Object)lockobj)
+            if (lockobj)
             {
                 result = true;
                 // For LHlock, LHbombLock and LHpanelLock the index goes into a static field shared
                 // by all locks of that type. For LHsafeLock it goes only onto lockobj's own
                 // component.
-                if (lockobj.GetComponent(typeof(LHlock)))
+                if (lockobj.GetComponent<LHlock>())
                     LHlock.requiredToolIndex = index;
-                else if (lockobj.GetComponent(typeof(LHsafeLock)))
-                    ((LHsafeLock)lockobj.GetComponent(typeof(LHsafeLock))).requiredToolIndex = index;
-                else if (lockobj.GetComponent(typeof(LHbombLock)))
+                else if (lockobj.GetComponent<LHsafeLock>())
+                    lockobj.GetComponent<LHsafeLock>().requiredToolIndex = index;
+                else if (lockobj.GetComponent<LHbombLock>())
                     LHbombLock.requiredToolIndex = index;
-                else if (lockobj.GetComponent(typeof(LHpanelLock)))
+                else if (lockobj.GetComponent<LHpanelLock>())
                     LHpanelLock.requiredToolIndex = index;
             }
         }

@@ -124,7 +124,6 @@ namespace UnityEngine
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public Transform transform => gameObject.transform;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
 	}
 
