@@ -9,12 +9,12 @@ public class KeyInfoL5 : MonoBehaviour {
 	
 
 	public virtual void  Start (){
-		StartCoroutine (LL ());
+		StartCoroutine (ShowLabel ());
 	}
 	/// <summary>
 	/// One label is shown for 5 s between the open and close animations of the panel.
 	/// </summary>
-	public virtual IEnumerator  LL (){
+	public virtual IEnumerator  ShowLabel (){
 		TextAnimationRoot.GetComponent<Animation> ().clip = TextOpen;
 		TextAnimationRoot.GetComponent<Animation> ().Play ();
 		TextLebel1.SetActive (true);

@@ -7,9 +7,9 @@ public class PauseDeadL : MonoBehaviour {
 	public GameObject Nadpis;
 	public GameObject Touch;
 	public virtual void Start () {
-		StartCoroutine(NN());
+		StartCoroutine(ShowCaption());
 	}
-	public virtual IEnumerator NN (){
+	public virtual IEnumerator ShowCaption (){
 		// Both objects become active together 2.6 s after this component starts.
 		yield return (new WaitForSeconds(2.6f));
 		Nadpis.SetActive (true);
