@@ -63,7 +63,7 @@ namespace UnityEngine
 		}
 
 		static List<MonoBehaviour> Scripts() =>
-			GameObject.scene.Where(g => g && g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+			Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.enabled).ToList();
 
 		// The body runs up to its first yield at once.
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, string methodName)
